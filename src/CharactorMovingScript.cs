@@ -382,6 +382,7 @@ public class CharactorMovingScript : MonoBehaviour
             {
                 case 0:
                     BuyVehiclesButton.gameObject.SetActive(false);
+                    unlockButton.gameObject.SetActive(false);
                     playButton.gameObject.SetActive(true);
 
                     break;

@@ -15,6 +15,7 @@ public class MyCharactors : MonoBehaviour
         {
 
             Debug.Log("NewNext" + CharacterIndex);
+            weaponsList[CharacterIndex].SetActive(false);
             CharacterIndex++;
 
             PlayerPrefs.SetInt("DisIndex", CharacterIndex);
@@ -29,6 +30,7 @@ public class MyCharactors : MonoBehaviour
         if (CharacterIndex > 0)
         {
             Debug.Log("NewBAck" + CharacterIndex);
+            weaponsList[CharacterIndex].SetActive(false);
             CharacterIndex--;
 
             PlayerPrefs.SetInt("DisIndex", CharacterIndex);

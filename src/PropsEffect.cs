@@ -8,8 +8,8 @@ public class PropsEffect : MonoBehaviour
 
         if (other.gameObject.tag == "props")
         {
-            // Pushes up and toward negative x, applied at world point (-1,0,0).
-            other.gameObject.GetComponent<Rigidbody>().AddForceAtPosition(new Vector3(-3, 3, 0), Vector3.left);
+            // Pushes up and toward negative x, applied at the prop's own position.
+            other.gameObject.GetComponent<Rigidbody>().AddForceAtPosition(new Vector3(-3, 3, 0), other.gameObject.transform.position);
         }
     }
 }

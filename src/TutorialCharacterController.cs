@@ -44,7 +44,7 @@ public class TutorialCharacterController : MonoBehaviour {
 		PlayerAnimController.SetTrigger ("Throw");
 		GameObject go = (GameObject)Instantiate (projectile);
 		go.transform.position= proj_Origon.transform.position;
-		go.transform.Translate(Target.transform.position*5*Time.deltaTime);
+		go.transform.Translate((Target.transform.position-go.transform.position)*5*Time.deltaTime);
 	
 	}
 

@@ -40,7 +40,7 @@ public class FightTests : SceneTest
     {
         GameScene.Play("Player.B1", "Player.B2", "Player.B3", "Player.B4");
         Assert.Equal(new[] { "Punch", "LowKick", "HighKick", "Throw" }, GameScene.Find("Player").GetComponent<Animator>().triggers);
-        Assert.Equal(Position("ProjectileOrigin") + Position("Enemy") * 5 * Time.deltaTime, Position("Projectile(Clone)"));
+        Assert.Equal(Position("ProjectileOrigin") + (Position("Enemy") - Position("ProjectileOrigin")) * 5 * Time.deltaTime, Position("Projectile(Clone)"));
     }
 
     [Fact]
@@ -59,7 +59,7 @@ public class FightTests : SceneTest
         GameScene.Play("Player.OnCollisionEnter:Crate");
         var crate = GameScene.Find("Crate").GetComponent<Rigidbody>();
         Assert.Equal(new Vector3(-3, 3, 0), crate.force);
-        Assert.Equal(new Vector3(-1, 0, 0), crate.forcePosition);
+        Assert.Equal(Position("Crate"), crate.forcePosition);
         GameScene.Play();
         GameScene.Find("Crate").tag = "Untagged";
         GameScene.Find("Player").SendMessage("OnCollisionEnter", new Collision(GameScene.Find("Crate")));

@@ -34,6 +34,7 @@ public class MenuTests : SceneTest
         Assert.Equal(1, Saved("DisIndex"));
         Assert.Equal(300, Saved("Price"));
         Assert.True(On("Weapon1"));
+        Assert.False(On("Weapon0") || On("Weapon2"));
         Assert.Equal("300", Text("PriceLabel"));
     }
 

@@ -27,6 +27,7 @@ public class SelectionTests : SceneTest
         GameScene.Play("Selection.MoveRight", "Selection.MoveLeft");
         Assert.True(On("PlayButton"));
         Assert.False(On("PriceTag"));
+        Assert.False(On("UnlockButton"));
         Assert.Equal(0, Saved("characterIndex"));
     }
 
