@@ -669,14 +669,12 @@ public class CharactorMovingScript : MonoBehaviour
         {
             for (int i = 0; i < Charactors.Length; i++)
             {
-                string prefsString = "character";
-                string prefsString1 = i.ToString();
-                string prefsString2 = prefsString + prefsString1;
+                string prefsString = "character" + i.ToString();
 
                 // Keys are written for indices 0 to Charactors.Length - 1. Other code here reads a
                 // vehicle key only from index 1 up.
-                PlayerPrefs.SetInt(prefsString2, 1);
-                Debug.Log(PlayerPrefs.GetInt(prefsString2));
+                PlayerPrefs.SetInt(prefsString, 1);
+                Debug.Log(PlayerPrefs.GetInt(prefsString));
                 // The left-then-right pair re-runs the switch for the current vehicle, so the
                 // price label and buttons pick up the new unlock state. When the view is on
                 // vehicle 0, the left step does nothing, so the pair leaves the view on vehicle 1.
