@@ -3,7 +3,7 @@ using UnityEngine;
 public class EntryAnimationController : MonoBehaviour {
 
 	public AudioClip  audClip;
-	AudioSource AdSource;
+	AudioSource audSource;
 	public float speed = 5f;
 
 
@@ -11,7 +11,7 @@ public class EntryAnimationController : MonoBehaviour {
 	/// Fetches the AudioSource again each time the object is enabled.
 	/// </summary>
 	void OnEnable () {
-		AdSource = GetComponent<AudioSource> ();
+		audSource = GetComponent<AudioSource> ();
 	}
 
 }
